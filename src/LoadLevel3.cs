@@ -1,0 +1,16 @@
+using UnityEngine;
+using System.Collections;
+
+public class LoadLevel3 : MonoBehaviour {
+
+	public IEnumerator Start()
+	{
+		// Holds the loading screen for 6 seconds before loading the level.
+		yield return new WaitForSeconds (6);
+		 AsyncOperation async = Application.LoadLevelAsync("Level3");
+		 yield return async;
+
+	}
+
+
+}
