@@ -18,7 +18,7 @@ renderer.material.color = Color.gray;
 		
 	}
 	
-	public void OnMauseEnter () 
+	public void OnMouseExit () 
 	{
 		renderer.material.color = Color.white;
 	}
@@ -48,7 +48,7 @@ renderer.material.color = Color.gray;
 		
 	}
 	
-	public void OnMauseEnter () 
+	public void OnMouseExit () 
 	{
 		renderer.material.color = Color.white;
 	}
@@ -77,7 +77,7 @@ renderer.material.color = Color.gray;
 		
 	}
 	
-	public void OnMauseEnter () 
+	public void OnMouseExit () 
 	{
 		renderer.material.color = Color.white;
 	}

@@ -88,7 +88,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void LevelButtonsStayLockedUntilTheirMenuLevelUnlocksThem () {
+	public void LevelButtonsStayLockedUntilTheirMenuLevelUnlocksThemAndTurnGreyOnHover () {
 		Component[] buttons = { Place<Level2Button>("2"), Place<Level3Button>("3"), Place<Level4Button>("4"), Place<Level5Button>("5") };
 		Component[] menus = { Place<MenuLevel2>("2"), Place<MenuLevel3>("3"), Place<MenuLevel4>("4"), Place<MenuLevel5>("5") };
 		for (int i = 0; i < 4; i++) {
@@ -104,6 +104,11 @@ public class JobTests {
 			Send(buttons[i], "OnMouseUp");
 			Assert.Equal("LoadLevel" + buttons[i].name, Application.loadedLevelName);
 			Application.loadedLevelName = null;
+
+			Send(buttons[i], "OnMouseEnter");
+			Assert.Equal(Color.gray, buttons[i].renderer.material.color);
+			Send(buttons[i], "OnMouseExit");
+			Assert.Equal(Color.white, buttons[i].renderer.material.color);
 		}
 	}
 
