@@ -8,13 +8,14 @@ using PixelCrushers.DialogueSystem;
 using UnityEngine;
 
 foreach (string step in args) {
-	string[] parts = step.Split('=', '@', ':', '.', 'x');
-	if (parts[0] == "screen")
-		Screen.currentResolution = new Resolution(int.Parse(parts[1]), int.Parse(parts[2]), 0);
-	else if (parts[0] == "wait")
+	string[] parts = step.Split('=', '@', ':', '.');
+	if (parts[0] == "screen") {
+		string[] size = parts[1].Split('x');
+		Screen.currentResolution = new Resolution(int.Parse(size[0]), int.Parse(size[1]), 0);
+	} else if (parts[0] == "wait") {
 		for (float left = float.Parse(step[5..]); left > 0; left -= 0.25f)
 			Time.Advance(Math.Min(0.25f, left));
-	else if (step.Contains('@') || !step.Contains('.')) {
+	} else if (step.Contains('@') || !step.Contains('.')) {
 		GameObject o = GameObject.Find(parts[0]) ?? Place(parts[0], null);
 		o.tag = parts[0];
 		if (parts.Length > 1)
