@@ -1,7 +1,6 @@
 // Plays the engine's part for the game's scripts: puts objects on stage, sends them the engine's
 // messages and moves the clock, a step of the command line at a time, and prints the state after each.
 using System;
-using System.Collections;
 using System.Linq;
 using System.Reflection;
 using PixelCrushers.DialogueSystem;
@@ -21,11 +20,8 @@ foreach (string step in args) {
 		if (parts.Length > 1)
 			o.transform.position = new Vector3(float.Parse(step.Split('@')[1]), 0, 0);
 	} else {
-		Type type = typeof(WinLevel).Assembly.GetType(parts[0]);
-		MonoBehaviour script = (MonoBehaviour)(GameObject.Find(parts[0]) ?? Place(parts[0], type)).components[^1];
-		object[] collider = parts.Length > 2 ? new object[] { GameObject.Find(parts[2]).GetComponent<Collider>() } : null;
-		if (type.GetMethod(parts[1]).Invoke(script, collider) is IEnumerator routine)
-			script.StartCoroutine(routine);
+		GameObject o = GameObject.Find(parts[0]) ?? Place(parts[0], typeof(WinLevel).Assembly.GetType(parts[0]));
+		o.SendMessage(parts[1], parts.Length > 2 ? GameObject.Find(parts[2]).GetComponent<Collider>() : null);
 	}
 	Console.WriteLine($"{step} | level {Application.loadedLevelName} | language {Localization.Language} | quality {QualitySettings.currentLevel}"
 		+ $" | {Screen.currentResolution} full-screen {Screen.fullScreen} | clock {Time.time} s | "

@@ -46,6 +46,13 @@ namespace UnityEngine {
 		}
 
 		public Renderer renderer => GetComponent<Renderer>();
+
+		// Calls the method of that name on each component that has one, as a coroutine if it is one.
+		public void SendMessage (string methodName, object value = null) {
+			foreach (Component c in components.ToArray())
+				if (c.GetType().GetMethod(methodName)?.Invoke(c, value == null ? null : new[] { value }) is IEnumerator routine)
+					((MonoBehaviour)c).StartCoroutine(routine);
+		}
 	}
 
 	public class Component : Object {
@@ -86,8 +93,7 @@ namespace UnityEngine {
 			deltaTime = seconds;
 			time += seconds;
 			foreach (GameObject o in GameObject.onStage.ToArray())
-				foreach (Component c in o.components.ToArray())
-					c.GetType().GetMethod("Update")?.Invoke(c, null);
+				o.SendMessage("Update");
 			foreach (var w in MonoBehaviour.waiting.ToArray())
 				if (w.due <= time) {
 					MonoBehaviour.waiting.Remove(w);

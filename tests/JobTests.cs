@@ -22,13 +22,9 @@ public class JobTests {
 		return o.AddComponent<T>();
 	}
 
-	static object Send (Component script, string message) {
-		return script.GetType().GetMethod(message).Invoke(script, null);
-	}
-
-	static void LoadsAfter (MonoBehaviour script, float seconds, string level) {
+	static void LoadsAfter (Component script, float seconds, string level) {
 		Application.loadedLevelName = null;
-		script.StartCoroutine("Start");
+		script.gameObject.SendMessage("Start");
 		Time.Advance(seconds - 0.5f);
 		Assert.Null(Application.loadedLevelName);
 		Time.Advance(0.5f);
@@ -50,7 +46,7 @@ public class JobTests {
 		LoadsAfter(Place<q>("splash"), 1, "SelectLanguage");
 		LoadsAfter(Place<IntroStart>("intro"), 12, "LoadLevel1");
 		Component[] screens = { Place<LoadLevel1>("1"), Place<LoadLevel2>("2"), Place<LoadLevel3>("3"), Place<LoadLevel4>("4"), Place<LoadLevel5>("5") };
-		foreach (MonoBehaviour screen in screens)
+		foreach (Component screen in screens)
 			LoadsAfter(screen, 6, "Level" + screen.name);
 	}
 
@@ -93,21 +89,21 @@ public class JobTests {
 		Component[] menus = { Place<MenuLevel2>("2"), Place<MenuLevel3>("3"), Place<MenuLevel4>("4"), Place<MenuLevel5>("5") };
 		for (int i = 0; i < 4; i++) {
 			Renderer locked = Place<Collider>("Level" + buttons[i].name + "Locked").renderer;
-			Send(buttons[i], "Start");
-			Send(buttons[i], "OnMouseUp");
+			buttons[i].gameObject.SendMessage("Start");
+			buttons[i].gameObject.SendMessage("OnMouseUp");
 			Assert.True(locked.enabled);
 			Assert.Null(Application.loadedLevelName);
 
-			Send(menus[i], "Start");
-			Send(buttons[i], "Start");
+			menus[i].gameObject.SendMessage("Start");
+			buttons[i].gameObject.SendMessage("Start");
 			Assert.False(locked.enabled);
-			Send(buttons[i], "OnMouseUp");
+			buttons[i].gameObject.SendMessage("OnMouseUp");
 			Assert.Equal("LoadLevel" + buttons[i].name, Application.loadedLevelName);
 			Application.loadedLevelName = null;
 
-			Send(buttons[i], "OnMouseEnter");
+			buttons[i].gameObject.SendMessage("OnMouseEnter");
 			Assert.Equal(Color.gray, buttons[i].renderer.material.color);
-			Send(buttons[i], "OnMouseExit");
+			buttons[i].gameObject.SendMessage("OnMouseExit");
 			Assert.Equal(Color.white, buttons[i].renderer.material.color);
 		}
 	}
