@@ -14,11 +14,11 @@ public class SoundTrigger : MonoBehaviour
 	    // PlayClipAtPoint plays from its own temporary object, so the sound outlives the Destroy
 	    // below.
 	    AudioSource.PlayClipAtPoint(Sound, transform.position);  
-	}
 		
-	audio.clip = Sound;
-	audio.Play();
+	    audio.clip = Sound;
+	    audio.Play();
 	
-	Destroy (gameObject);
+	    Destroy (gameObject);
+	}
 	}
 }

@@ -130,7 +130,7 @@ public class JobTests {
 
 	[Theory]
 	[InlineData("Player", 2)]
-	[InlineData("Rock", 1)]
+	[InlineData("Rock", 2)]
 	public void SoundTriggerPlaysTheClipFromAnObjectOfItsOwnOnlyForThePlayer (string tag, int objects) {
 		SoundTrigger trigger = Place<SoundTrigger>("trigger");
 		trigger.Sound = new AudioClip();
@@ -138,8 +138,8 @@ public class JobTests {
 		Collider other = Place<Collider>(tag).collider;
 		other.gameObject.tag = tag;
 		trigger.OnTriggerEnter(other);
-		Assert.True(trigger.audio.isPlaying);
-		Assert.Null(GameObject.Find("trigger"));
+		Assert.Equal(tag == "Player", trigger.audio.isPlaying);
+		Assert.Equal(tag == "Player", GameObject.Find("trigger") == null);
 		Assert.Equal(objects, GameObject.onStage.Count);
 		AudioSource played = GameObject.onStage[^1].GetComponent<AudioSource>();
 		Assert.Equal(tag == "Player", played.clip == trigger.Sound && played.isPlaying && played.transform.position.x == 3);
