@@ -15,12 +15,12 @@ public class Level2Button : MonoBehaviour {
 		this.renderer.material.color = Color.gray;
 	}
 	
-	public virtual void OnMauseEnter() {
+	public virtual void ResetColor() {
 		this.renderer.material.color = Color.white;
 	}
 	
 	public virtual void OnMouseExit() {
-		OnMauseEnter();
+		ResetColor();
 	}
 	
 	public virtual void OnMouseUp() {
