@@ -12,13 +12,13 @@ public void Update ()
     
     // Starts the win sequence once the player is closer than 15 units.
     if (distance < 15)
-        StartCoroutine("dead");
+        StartCoroutine("FadeToWin");
 }
 
 
 
 
-public IEnumerator dead() {
+public IEnumerator FadeToWin() {
  FadeInOut.fadeDir = +1;
         FadeInOut.fadeSpeed = 0.2f;
     yield return new WaitForSeconds(4);
