@@ -129,9 +129,9 @@ public class JobTests {
 	}
 
 	[Theory]
-	[InlineData("Player", 2)]
-	[InlineData("Rock", 2)]
-	public void SoundTriggerPlaysTheClipFromAnObjectOfItsOwnOnlyForThePlayer (string tag, int objects) {
+	[InlineData("Player")]
+	[InlineData("Rock")]
+	public void SoundTriggerPlaysTheClipFromAnObjectOfItsOwnOnlyForThePlayer (string tag) {
 		SoundTrigger trigger = Place<SoundTrigger>("trigger");
 		trigger.Sound = new AudioClip();
 		trigger.transform.position = new Vector3(3, 0, 0);
@@ -140,7 +140,7 @@ public class JobTests {
 		trigger.OnTriggerEnter(other);
 		Assert.Equal(tag == "Player", trigger.audio.isPlaying);
 		Assert.Equal(tag == "Player", GameObject.Find("trigger") == null);
-		Assert.Equal(objects, GameObject.onStage.Count);
+		Assert.Equal(2, GameObject.onStage.Count);
 		AudioSource played = GameObject.onStage[^1].GetComponent<AudioSource>();
 		Assert.Equal(tag == "Player", played.clip == trigger.Sound && played.isPlaying && played.transform.position.x == 3);
 	}
